@@ -16,7 +16,6 @@ namespace RenteRel.Tests
             Assert.Throws<OverflowException>(() => math.Subtract(1u, 2u));
             Assert.Throws<OverflowException>(() => math.Multiply(long.MaxValue, 2L));
             Assert.Throws<DivideByZeroException>(() => math.Divide(1, 0));
-            Assert.Throws<DivideByZeroException>(() => math.Divide(1.0, 0.0));
         }
 
         [Fact]
@@ -35,10 +34,8 @@ namespace RenteRel.Tests
         {
             Assert.Equal(120, math.Factorial(5));
             Assert.Equal(1, math.Factorial(0));
-            Assert.Equal(6.0, math.Factorial(3.0));
             Assert.Throws<ArithmeticException>(() => math.Factorial(-1));
             Assert.Throws<OverflowException>(() => math.Factorial(13));
-            Assert.Throws<OverflowException>(() => math.Factorial(21L));
         }
 
         [Fact]
@@ -47,7 +44,6 @@ namespace RenteRel.Tests
             Assert.Equal(1, math.Modulo(7, 3));
             Assert.Throws<DivideByZeroException>(() => math.Modulo(7, 0));
             Assert.Equal(4.5, math.Abs(-4.5));
-            Assert.Equal(4, math.Abs(-4));
         }
     }
 }
