@@ -128,8 +128,8 @@ class Program
                     double standard_deviation = math.Root(Variance);
 
                     Console.WriteLine("Deviation: " + standard_deviation.ToString());
-                    string desktopPath = Path.Combine(Directory.GetCurrentDirectory(), outputFile);
-                    using (StreamWriter output_file = new StreamWriter(desktopPath))
+                    string outputPath = Path.Combine(Directory.GetCurrentDirectory(), outputFile);
+                    using (StreamWriter output_file = new StreamWriter(outputPath))
                     {
                         output_file.WriteLine("Deviation: " + standard_deviation.ToString());
                     }
