@@ -10,7 +10,7 @@ namespace stddev
             try
             {
                 Random random = new Random();
-                using (StreamWriter output_file = new StreamWriter(("data.txt")))
+                using (StreamWriter output_file = new StreamWriter("data.txt"))
                 {
                     for (int i = 0; i < count; i++)
                     {
